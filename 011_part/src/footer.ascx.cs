@@ -1,0 +1,19 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class Control_footer : System.Web.UI.UserControl
+{
+    /// <summary>
+    /// Empty handler; the footer renders only its markup.
+    /// </summary>
+    protected void Page_Load(object sender, EventArgs e)
+    {
+
+    }
+
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Web;
+using System.Web.SessionState;
+using Sysanix.BLL.products;
+using Sysanix.Common;
+using Newtonsoft.Json;
+using Sysanix.BLL;
+
+public class DelType : IHttpHandler,IRequiresSessionState {
+
+    private ProductsTypeBLL dll = new ProductsTypeBLL();
+
+    public void ProcessRequest(HttpContext context) {
+
+        string id = context.Request["id"];
+        PageSuccess pageSuccess = new PageSuccess();
+        int typeId;
+        // The permission check (9) runs before parsing, so a caller without it gets the same
+        // "参数有误！" reply as a malformed id. A non-numeric id also fails here.
+        if (id != null && !"".Equals(id) && dll.isHavePurview(context, 9) && int.TryParse(id, out typeId))
+        {
+            pageSuccess.success = dll.Delete(typeId);
+            // The message is set even when Delete returns false.
+            pageSuccess.msg = "删除成功！";
+        }
+        else
+        {
+            pageSuccess.success = false;
+            pageSuccess.msg = "参数有误！";
+        }
+
+        context.Response.ContentType = "application/x-json";
+        context.Response.Charset = "utf-8";
+        context.Response.Write(JavaScriptConvert.SerializeObject(pageSuccess));
+    }
+
+    public bool IsReusable {
+        get {
+            // A new handler instance is created per request.
+            return false;
+        }
+    }
+
+}

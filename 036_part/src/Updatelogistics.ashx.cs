@@ -1,0 +1,51 @@
+using System;
+using System.Web;
+using System.Web.SessionState;
+using Sysanix.BLL;
+using Sysanix.Model;
+using Sysanix.Common;
+using Sysanix.BLL.c;
+using Newtonsoft.Json;
+
+public class Updatelogistics : IHttpHandler, IRequiresSessionState
+{
+    private LogisticsBLL dll = new LogisticsBLL();
+    public void ProcessRequest(HttpContext context)
+    {
+        string lid = context.Request["l.id"];
+        string logistics_name = context.Request["l.logistics_name"];
+        string description = context.Request["l.description"];
+        PageSuccess jsonPage = new PageSuccess();
+        // The permission check runs last, so requests missing an id or name are rejected without
+        // it.
+        if (lid != null && !lid.Equals("") && logistics_name != null && !logistics_name.Equals("") && ((BaseBLL)dll).isHavePurview(context, 5))
+        {
+            // int.Parse throws on a non-numeric id; the earlier checks only reject null or empty.
+            c_logistics model = dll.GetModel(int.Parse(lid));
+            if (model != null)
+            {
+                model.logistics_name = logistics_name;
+                // Description may be null or empty and is stored as sent.
+                model.description = description;
+                dll.Update(model);
+            }
+            // success is set even when no record matches the id, so true means the request passed
+            // the checks, not that a row was changed.
+            jsonPage.success = true;
+        }
+        else
+        {
+            jsonPage.success = false;
+        }
+        context.Response.ContentType = "text/json";
+        context.Response.Write(JavaScriptConvert.SerializeObject(jsonPage));
+    }
+
+    public bool IsReusable
+    {
+        get
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+public class updateArea : System.Web.IHttpHandler, System.Web.SessionState.IRequiresSessionState {
+    private Sysanix.BLL.c.areaBLL dal = new Sysanix.BLL.c.areaBLL();
+
+    public void ProcessRequest(System.Web.HttpContext context) {
+        Sysanix.Common.PageSuccess ps = new Sysanix.Common.PageSuccess();
+        string name = context.Request["area.text"];
+        string id = context.Request["area.id"];
+        // The record is loaded and renamed only when both fields are non-empty and
+        // isHavePurview(context, 2) passes; otherwise success is set false.
+        if (name != null && !"".Equals(name) && id != null && !"".Equals(id) && dal.isHavePurview(context, 2)) {
+            // int.Parse throws on a non-numeric id.
+            Sysanix.Model.c_area m = dal.GetModel(int.Parse(id));
+            // When no record matches the id, success stays at its default and nothing is saved.
+            if (m != null) {
+                m.area_name = name;
+                dal.Update(m);
+                ps.success = true;
+            } // end if
+        } else {
+            ps.success = false;
+        } // end if
+        context.Response.ContentType = "text/json";
+        context.Response.Write(Newtonsoft.Json.JavaScriptConvert.SerializeObject(ps));
+    } // end method ProcessRequest
+
+    public bool IsReusable {
+        get {
+            return false;
+        } // end method get
+    } // end method IsReusable
+} // end class updateArea
