@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="Sysanix.Web.ajax.product_brand.AddBrand" %>
