@@ -8,8 +8,17 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 
-public partial class Control_top : System.Web.UI.UserControl
+public partial class Admin_Control_top : System.Web.UI.UserControl
 {
+    /// <summary>
+    /// Result of the last ExecuteSql call.
+    /// </summary>
+    protected System.Data.DataSet Sqlds;
+
+    protected void ExecuteSql(string sql)
+    {
+        Sqlds = Sysanix.DAL.DbHelperSQL.Query(sql);
+    }
 
     /// <summary>
     /// Builds the header literals, preferring the str01 global resources and falling back to fixed

@@ -1,0 +1,1 @@
+<%@ Control Language="C#" Inherits="ASP.control_footer_ascx" ClassName="footer_ascx" %>
