@@ -44,4 +44,61 @@ static class Site
     {
         return JObject.Parse(Call(handler, form));
     }
+
+    public static string NewName()
+    {
+        return "t" + System.Guid.NewGuid().ToString("N").Substring(0, 16);
+    }
+
+    /// <summary>
+    /// A user whose role holds only the rights listed ("1,3"); the password is the user name.
+    /// </summary>
+    public static string NewUser(string rights)
+    {
+        string name = NewName();
+        SysRoseBLL roses = new SysRoseBLL();
+        int rid = roses.Add(new Sysanix.Model.sys_rose { rose_name = name });
+        roses.UpdateRoseResouce(rid, rights);
+        new SysUserBLL().Add(new Sysanix.Model.sys_user { rid = rid, username = name, password = name, realname = name });
+        return name;
+    }
+}
+
+/// <summary>
+/// The site that `run.sh test` serves, reached over HTTP at SITE_URL.
+/// </summary>
+class Browser
+{
+    public static readonly string Url = System.Environment.GetEnvironmentVariable("SITE_URL") ?? "http://127.0.0.1:8081/";
+    readonly System.Net.Http.HttpClient client = new System.Net.Http.HttpClient(
+        new System.Net.Http.HttpClientHandler { CookieContainer = new System.Net.CookieContainer(), AllowAutoRedirect = false })
+        { BaseAddress = new System.Uri(Url) };
+
+    public System.Net.Http.HttpResponseMessage Get(string path)
+    {
+        return client.GetAsync(path).Result;
+    }
+
+    public System.Net.Http.HttpResponseMessage Post(string path, System.Net.Http.HttpContent content)
+    {
+        return client.PostAsync(path, content).Result;
+    }
+
+    public string Text(string path)
+    {
+        return Body(Get(path));
+    }
+
+    public static string Body(System.Net.Http.HttpResponseMessage response)
+    {
+        return response.Content.ReadAsStringAsync().Result;
+    }
+
+    public System.Net.Http.HttpResponseMessage SignIn(string username, string password)
+    {
+        Get("Admin/Login.aspx");
+        return Post("Admin/Login.aspx", new System.Net.Http.FormUrlEncodedContent(new[] {
+            new System.Collections.Generic.KeyValuePair<string, string>("username", username),
+            new System.Collections.Generic.KeyValuePair<string, string>("password", password) }));
+    }
 }
