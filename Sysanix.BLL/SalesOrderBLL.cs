@@ -39,6 +39,15 @@ namespace Sysanix.BLL
 		}
 
 		/// <summary>
+		/// 订单由 username 所建且尚未审核时才可改动
+		/// </summary>
+		public bool IsEditable(string sales_orderId, string username)
+		{
+			sales_order order = dal.GetModel(sales_orderId);
+			return order != null && order.state == 0 && order.username.Trim().Equals(username);
+		}
+
+		/// <summary>
 		/// 分页列表，新单在前；编号、起止日期、制单人各条件给出时才生效
 		/// </summary>
 		public Page<sales_order> GetListByPage(int start, int pagesize, string orderNum, string bdate, string edate, string username)

@@ -26,6 +26,9 @@ public class CustomerTests
         Assert.Equal(2, (int)customer["rank"]);
         Assert.Single(Find(name, "0"));
         Assert.Empty(Find(name, "1"));
+        string bare = Site.NewName();
+        Assert.True((bool)Site.Json(new addCustomer(), "c.username", bare, "c.password", "pw", "c.c_name", "客户" + bare)["success"]);
+        Assert.Equal(0, (int)Find(bare, "").Single()["rank"]);
     }
 
     [Fact]

@@ -87,13 +87,26 @@ public class OrderTests
     public void DetailsAreAddedAndReplaced()
     {
         string id = Add(Site.NewName(), "0", "0");
-        Assert.True((bool)Site.Json(new AddOrderDetail(), "liststr", id + "$10.5$0.9$2$7," + id + "$3$1$1$8,")["success"]);
-        Assert.Equal(new[] { 7, 8 }, Details(id).Select(d => d.products_id).OrderBy(p => p));
-        Assert.True((bool)Site.Json(new UpdateOrderDetail(), "orderId", id, "liststr", "x$4$1$5$9,")["success"]);
+        Assert.True((bool)Site.Json(new AddOrderDetail(), "liststr", id + "$10.5$0.9$2$9007," + id + "$3$1$1$9008,")["success"]);
+        Assert.Equal(new[] { 9007, 9008 }, Details(id).Select(d => d.products_id).OrderBy(p => p));
+        Assert.True((bool)Site.Json(new UpdateOrderDetail(), "orderId", id, "liststr", "x$4$1$5$9009,")["success"]);
         order_detail detail = Details(id).Single();
-        Assert.Equal(9, detail.products_id);
+        Assert.Equal(9009, detail.products_id);
         Assert.Equal(5, detail.quantity);
         Assert.Equal(4m, detail.price);
+    }
+
+    [Fact]
+    public void DetailsStayWhenALineIsBadOrTheOrderIsNotMineOrAudited()
+    {
+        string id = Add(Site.NewName(), "0", "0"), user = Site.NewUser("12");
+        Site.Json(new AddOrderDetail(), "liststr", id + "$1$1$1$9007,");
+        Assert.Equal("参数有误！", (string)Site.Json(new UpdateOrderDetail(), "orderId", id, "liststr", "x$4$1$five$9009,")["msg"]);
+        Assert.False((bool)JObject.Parse(Site.CallAs(user, user, new UpdateOrderDetail(), "orderId", id, "liststr", "x$4$1$5$9009,"))["success"]);
+        Assert.False((bool)JObject.Parse(Site.CallAs(user, user, new AddOrderDetail(), "liststr", id + "$4$1$5$9009,"))["success"]);
+        Site.Call(new AuditingSalesOrder(), "orderIds", id);
+        Assert.False((bool)Site.Json(new UpdateOrderDetail(), "orderId", id, "liststr", "x$4$1$5$9009,")["success"]);
+        Assert.Equal(9007, Details(id).Single().products_id);
     }
 
     [Fact]
@@ -126,7 +139,7 @@ public class OrderTests
     public void OnlyNewOrdersAreDeletedWithTheirDetails()
     {
         string fresh = Add(Site.NewName(), "0", "0"), audited = Add(Site.NewName(), "0", "0");
-        Site.Json(new AddOrderDetail(), "liststr", fresh + "$1$1$1$1," + audited + "$1$1$1$1,");
+        Site.Json(new AddOrderDetail(), "liststr", fresh + "$1$1$1$9001," + audited + "$1$1$1$9001,");
         Site.Call(new AuditingSalesOrder(), "orderIds", audited);
         Assert.Equal("删除了1个订单！", (string)Site.Json(new DeleteSalesOrder(), "orderIds", fresh + "," + audited)["msg"]);
         Assert.Empty(List("orderNum", fresh)["root"]);
@@ -140,6 +153,7 @@ public class OrderTests
     {
         string id = Add(Site.NewName(), "0", "0"), user = Site.NewUser("12");
         Assert.Equal("没有权限", Site.CallAs(user, user, new AuditingSalesOrder(), "orderIds", id));
+        Assert.Equal("没有权限", Site.CallAs(user, user, new getSalesOrderList()));
         Assert.Equal(0, (int)Order(id)["state"]);
     }
 }

@@ -84,9 +84,9 @@ namespace Sysanix.BLL.products
 			object objModel = Sysanix.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
+				objModel = dal.GetModel(product_id);
 				try
 				{
-					objModel = dal.GetModel(product_id);
 					if (objModel != null)
 					{
 						int ModelCache = Sysanix.Common.ConfigHelper.GetConfigInt("ModelCache");

@@ -29,9 +29,8 @@ public class Updatelogistics : IHttpHandler, IRequiresSessionState
                 model.description = description;
                 dll.Update(model);
             }
-            // success is set even when no record matches the id, so true means the request passed
-            // the checks, not that a row was changed.
-            jsonPage.success = true;
+            // No record with the id means nothing was changed, and the reply carries false.
+            jsonPage.success = model != null;
         }
         else
         {

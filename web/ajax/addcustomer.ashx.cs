@@ -55,7 +55,7 @@ public class addCustomer : IHttpHandler, System.Web.SessionState.IRequiresSessio
                 customer.mobile = mobile;
                 customer.password = password;
                 customer.prestige_info = prestige_info;
-                customer.rank = int.Parse(rank);
+                customer.rank = StringPlus.checkValue(rank) ? int.Parse(rank) : 0;
                 customer.remark = remark;
                 customer.state = 0;
                 customer.tariffline = tariffline;

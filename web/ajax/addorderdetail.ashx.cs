@@ -17,7 +17,9 @@ public class AddOrderDetail : IHttpHandler, IRequiresSessionState {
         string liststr = context.Request["liststr"];
         PageSuccess pageSuccess = new PageSuccess();
 
-        if (liststr != null && !"".Equals(liststr) && bll.isHavePurview(context, 12))
+        SalesOrderBLL orders = new SalesOrderBLL();
+        if (liststr != null && !"".Equals(liststr) && bll.isHavePurview(context, 12)
+            && Array.TrueForAll(liststr.Split(','), s => "".Equals(s) || orders.IsEditable(s.Split('$')[0], BaseLogin.getUserName(context))))
         {
             string[] list = liststr.Split(',');
             foreach(string str in list)

@@ -20,8 +20,7 @@ public class DelType : IHttpHandler,IRequiresSessionState {
         if (id != null && !"".Equals(id) && dll.isHavePurview(context, 9) && int.TryParse(id, out typeId))
         {
             pageSuccess.success = dll.Delete(typeId);
-            // The message is set even when Delete returns false.
-            pageSuccess.msg = "删除成功！";
+            pageSuccess.msg = pageSuccess.success ? "删除成功！" : "删除失败！";
         }
         else
         {

@@ -23,7 +23,7 @@ public class Delbrand : IHttpHandler, IRequiresSessionState
 		{
 			// A non-numeric id makes int.Parse throw, so no JSON reply is written.
 			success.success = dll.Delete(int.Parse(id));
-			success.msg = "删除成功！";
+			success.msg = success.success ? "删除成功！" : "删除失败！";
 		}
 		else
 		{

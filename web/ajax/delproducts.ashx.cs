@@ -22,7 +22,7 @@ public class DelProducts : IHttpHandler, IRequiresSessionState
         if (eid != null&&!"".Equals(eid)&&bll.isHavePurview(context,10)&&int.TryParse(eid, out id))
         {
             pSuccess.success = bll.Delete(id);
-            pSuccess.msg = "删除成功！";
+            pSuccess.msg = pSuccess.success ? "删除成功！" : "删除失败！";
         }
         else
         {

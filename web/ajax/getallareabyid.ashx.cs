@@ -60,13 +60,13 @@ public class getAllAreaById : IHttpHandler, IRequiresSessionState {
 
                 if (!more)
                 {//最后的树叶
-                    fSbuilder.Append("{\"children\":[],\"id\":" + area.id + ",\"leaf\":" + leaf + ",\"text\":\"" + area.area_name + "\"},");
+                    fSbuilder.Append("{\"children\":[],\"id\":" + area.id + ",\"leaf\":" + leaf + ",\"text\":" + Newtonsoft.Json.JavaScriptConvert.SerializeObject(area.area_name) + "},");
                 }
                 else
                 {
                     // Recurses into children already on the model, nesting each level inside its
                     // parent's "children" array.
-                    fSbuilder.Append("{\"children\":[" + getAllAreaString(areaList) + "],\"id\":" + area.id + ",\"leaf\":" + leaf + ",\"text\":\"" + area.area_name + "\"},");
+                    fSbuilder.Append("{\"children\":[" + getAllAreaString(areaList) + "],\"id\":" + area.id + ",\"leaf\":" + leaf + ",\"text\":" + Newtonsoft.Json.JavaScriptConvert.SerializeObject(area.area_name) + "},");
                 }
             }
             str = fSbuilder.ToString();

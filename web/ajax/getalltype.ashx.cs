@@ -80,18 +80,17 @@ public class GetAllType : IHttpHandler
                 }
                 if (!flag)
                 {
-                    // Type names are concatenated without escaping, so the text field is copied as
-                    // stored.
-                    result.Append("{\"children\":[],\"id\":" + all_type.type_id + ",\"leaf\":" + leaf + ",\"text\":\""
-                            + all_type.type_name + "\"},");
+                    // Type names are written as JSON strings, so quotes and backslashes are escaped.
+                    result.Append("{\"children\":[],\"id\":" + all_type.type_id + ",\"leaf\":" + leaf + ",\"text\":"
+                            + Newtonsoft.Json.JavaScriptConvert.SerializeObject(all_type.type_name) + "},");
                 }
                 else
                 {
                     // Recurses into the nested children, so the whole subtree below this category
                     // is written out, not only one level.
                     result.Append("{\"children\":[" + getAllTypeString(all_type.children) + "],\"id\":"
-                            + all_type.type_id + ",\"leaf\":" + leaf + ",\"text\":\"" + all_type.type_name
-                            + "\"},");
+                            + all_type.type_id + ",\"leaf\":" + leaf + ",\"text\":" + Newtonsoft.Json.JavaScriptConvert.SerializeObject(all_type.type_name)
+                            + "},");
                 }
 
             }

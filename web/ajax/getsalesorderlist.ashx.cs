@@ -10,6 +10,12 @@ public class getSalesOrderList : IHttpHandler, System.Web.SessionState.IRequires
 
     public void ProcessRequest(HttpContext context)
     {
+        // 13 is the access right of sales order management, the page this list serves.
+        if (!bll.isHavePurview(context, 13))
+        {
+            context.Response.Write("没有权限");
+            return;
+        }
         string orderNum = context.Request["orderNum"];
         string bdate = context.Request["bdate"];
         string edate = context.Request["edate"];

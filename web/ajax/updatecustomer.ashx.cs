@@ -52,7 +52,7 @@ public class UpdateCustomer : IHttpHandler, IRequiresSessionState
                 model.mobile = c_mobile;
                 model.password = c_password;
                 model.prestige_info = c_prestige_info;
-                model.rank = int.Parse(c_rank);
+                model.rank = StringPlus.checkValue(c_rank) ? int.Parse(c_rank) : model.rank;
                 model.remark = c_remark;
                 model.state = 0;
                 model.tariffline = c_tariffline;

@@ -43,9 +43,8 @@ public class UpdateDepot : IHttpHandler, System.Web.SessionState.IRequiresSessio
                 depot.state = int.Parse(state);
                 dll.Update(depot);
             }
-            // Success is reported whenever input and permission pass, even if no depot matched the
-            // id and nothing was updated.
-            pageSuccess.success = true;
+            // No depot with the id means nothing was updated, and the reply carries false.
+            pageSuccess.success = depot != null;
         }
         else
         {

@@ -3,9 +3,10 @@ public class UpdateOrderDetail : System.Web.IHttpHandler, System.Web.SessionStat
         string listStr = context.Request["liststr"];
         string orderId = context.Request["orderId"];
         Sysanix.Common.PageSuccess result = new Sysanix.Common.PageSuccess();
-        if (listStr != null && !"".Equals(listStr) && bll.isHavePurview(context, 12)) {
+        if (listStr != null && !"".Equals(listStr) && bll.isHavePurview(context, 12) && new Sysanix.BLL.SalesOrderBLL().IsEditable(orderId, Sysanix.BLL.BaseLogin.getUserName(context))) {
             string[] items = listStr.Split(',');
-            if (bll.DeleteByOrderId(orderId)) {
+            System.Collections.Generic.List<Sysanix.Model.order_detail> details = new System.Collections.Generic.List<Sysanix.Model.order_detail>();
+            try {
                 foreach (string item in items) {
                     if ("".Equals(item)) {
                         continue;
@@ -17,6 +18,15 @@ public class UpdateOrderDetail : System.Web.IHttpHandler, System.Web.SessionStat
                     detail.discount_rate = decimal.Parse(fields[2]);
                     detail.quantity = int.Parse(fields[3]);
                     detail.products_id = int.Parse(fields[4]);
+                    details.Add(detail);
+                }
+            } catch {
+                details = null;
+                result.success = false;
+                result.msg = "参数有误！";
+            }
+            if (details != null && bll.DeleteByOrderId(orderId)) {
+                foreach (Sysanix.Model.order_detail detail in details) {
                     bll.Add(detail);
                 }
                 result.success = true;
