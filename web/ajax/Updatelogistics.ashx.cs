@@ -18,7 +18,7 @@ public class Updatelogistics : IHttpHandler, IRequiresSessionState
         PageSuccess jsonPage = new PageSuccess();
         // The permission check runs last, so requests missing an id or name are rejected without
         // it.
-        if (lid != null && !lid.Equals("") && logistics_name != null && !logistics_name.Equals("") && ((BaseBLL)dll).isHavePurview(context, 5))
+        if (lid != null && !lid.Equals("") && logistics_name != null && !logistics_name.Equals("") && dll.isHavePurview(context, 5))
         {
             // int.Parse throws on a non-numeric id; the earlier checks only reject null or empty.
             c_logistics model = dll.GetModel(int.Parse(lid));

@@ -19,7 +19,7 @@ namespace Sysanix.Web
             PageSuccess success = new PageSuccess();
             // The name check runs before the permission check, so a null or empty name fails
             // without calling isHavePurview. Either failure gives the same false reply.
-            if (name != null && !"".Equals(name) && ((Sysanix.BLL.BaseBLL)dll).isHavePurview(context, 5))
+            if (name != null && !"".Equals(name) && dll.isHavePurview(context, 5))
             {
                 Sysanix.Model.c_logistics log = new Model.c_logistics();
                 log.logistics_name = name;

@@ -22,7 +22,7 @@ public class AddRose : IHttpHandler, IRequiresSessionState
         // Both an empty or missing role name and a failed permission check (3) end in the same
         // failure reply, so the client cannot tell them apart. The description is not checked and
         // may be null.
-        if (rose != null && !"".Equals(rose) && ((BaseBLL)dll).isHavePurview(context, 3))
+        if (rose != null && !"".Equals(rose) && dll.isHavePurview(context, 3))
         {
             sys_rose king = new sys_rose();
             king.rose_name = rose;

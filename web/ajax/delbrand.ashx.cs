@@ -19,7 +19,7 @@ public class Delbrand : IHttpHandler, IRequiresSessionState
 		PageSuccess success = new PageSuccess();
 		// Id must be present and non-empty and the user must hold purview 8; otherwise nothing is
 		// deleted and the generic error is returned.
-		if (id != null && !"".Equals(id) && ((BaseBLL)dll).isHavePurview(context, 8))
+		if (id != null && !"".Equals(id) && dll.isHavePurview(context, 8))
 		{
 			// A non-numeric id makes int.Parse throw, so no JSON reply is written.
 			success.success = dll.Delete(int.Parse(id));

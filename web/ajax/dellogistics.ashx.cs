@@ -24,6 +24,4 @@ public class Dellogistics : System.Web.IHttpHandler, System.Web.SessionState.IRe
         }
     }
     private Sysanix.BLL.c.LogisticsBLL dll = new Sysanix.BLL.c.LogisticsBLL();
-    public Dellogistics() {
-    }
 }

@@ -5,9 +5,7 @@ using Sysanix.BLL;
 
 
 ///:  请使用  引用 Newtonsoft.Json.dll
-#region using Newtonsoft.Json;
 using  Newtonsoft.Json;
-#endregion
 
 
 

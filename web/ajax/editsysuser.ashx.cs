@@ -10,7 +10,6 @@ public class EditSysUser : IHttpHandler, IRequiresSessionState
     private SysUserBLL dll = new SysUserBLL();
     public void ProcessRequest(HttpContext context)
     {
-        string id = context.Request["user.uid"];
         string rid = context.Request["user.rid"];
         string username = context.Request["user.username"];
         string password = context.Request["user.password"];

@@ -12,9 +12,7 @@ public class getAlllogistics : IHttpHandler
     {
       Page<c_logistics> pm = new Page<c_logistics>();
 
-       List<c_logistics> l= dll.GetModelList("");
-
-            pm.root = l;
+            pm.root = dll.GetModelList("");
             // success is always true here; if GetModelList throws, nothing is written and the
             // exception escapes the handler.
             pm.success = true;

@@ -48,8 +48,6 @@ public class getAllProducts : IHttpHandler
         {
             list[i].description = "";
         }
-
-        data.root = list;
         context.Response.ContentType = "text/json";
         context.Response.Write(Newtonsoft.Json.JavaScriptConvert.SerializeObject(data));
     }

@@ -36,15 +36,13 @@ public class GetSysUserByPage : IHttpHandler, IRequiresSessionState
                 realname = "";
             }
             string strWhere = " realname like '%" + realname.Replace("'", "''") + "%'";
-            Page<sys_user> p;
             //选取根据查询条件对数据进行分页后的数据
-            p = dll.GetListByPage(iStart, iLimit, strWhere);
+            Page<sys_user> p = dll.GetListByPage(iStart, iLimit, strWhere);
 
             context.Response.ContentType = "application/x-json";
             context.Response.Charset = "utf-8";
             //存取Json格式的字符串
-            string sTemp = JavaScriptConvert.SerializeObject(p);
-            context.Response.Write(sTemp);
+            context.Response.Write(JavaScriptConvert.SerializeObject(p));
 
         }
     }

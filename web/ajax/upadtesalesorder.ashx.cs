@@ -51,7 +51,7 @@ public class UpadteSalesOrder : IHttpHandler, System.Web.SessionState.IRequiresS
                     sales_order.depot_id = int.Parse(depot_id);
                     sales_order.description = description;
                     sales_order.discount = decimal.Parse(discount);
-                    sales_order.logistics_id = new int?(int.Parse(logistics_id));
+                    sales_order.logistics_id = int.Parse(logistics_id);
                     sales_order.logistics_num = logistics_num;
                     sales_order.sales_income = decimal.Parse(sales_income);
                     sales_order.sales_orderId = sales_orderid;

@@ -12,7 +12,6 @@ using Sysanix.BLL.c;
 /// </summary>
 public class UpdateDepot : IHttpHandler, System.Web.SessionState.IRequiresSessionState
 {
-    // Fields
     private DepotBLL dll = new DepotBLL();
 
     public bool IsReusable

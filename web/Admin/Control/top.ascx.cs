@@ -24,7 +24,7 @@ public partial class Admin_Control_top : System.Web.UI.UserControl
     /// Builds the header literals, preferring the str01 global resources and falling back to fixed
     /// Chinese text when a key is absent.
     /// </summary>
-    protected void Page_Load(object sender, EventArgs ewq)
+    protected void Page_Load(object sender, EventArgs e)
     {
         object resource;
 
@@ -35,7 +35,7 @@ public partial class Admin_Control_top : System.Web.UI.UserControl
         else
         {
             resource = HttpContext.GetGlobalResourceObject("str01", "Welcome");
-        };
+        }
         // Session values are concatenated unencoded; a missing session key renders as empty text,
         // not an error.
         ltlUserUnit.Text = "&nbsp;&nbsp;<a href=\"males/realtime/index.aspx?to_page=DKList\"><u>" + resource.ToString().Trim() + "</u><font color=\"black\">&nbsp;&nbsp;" + Session["USER_UNITNAME"] + ":\r&nbsp;" + Session["T12_101"] + "</font></a>";
