@@ -11,7 +11,7 @@ public class AuditingSalesOrder : IHttpHandler, IRequiresSessionState
 {
     public void ProcessRequest(HttpContext context)
     {
-        if(bll.isHavePurview(context,13))
+        if(bll.isHavePurview(context, Sysanix.Model.BaseModel.Action.DeleteSalesOrder))
         {
             string auditingUserName = BaseLogin.getUserName(context);
             string orderIds = context.Request["orderIds"];

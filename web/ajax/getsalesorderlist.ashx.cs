@@ -10,8 +10,8 @@ public class getSalesOrderList : IHttpHandler, System.Web.SessionState.IRequires
 
     public void ProcessRequest(HttpContext context)
     {
-        // 13 is the access right of sales order management, the page this list serves.
-        if (!bll.isHavePurview(context, 13))
+        // The access right of sales order management, the page this list serves.
+        if (!bll.isHavePurview(context, Sysanix.Model.BaseModel.Action.DeleteSalesOrder))
         {
             context.Response.Write("没有权限");
             return;

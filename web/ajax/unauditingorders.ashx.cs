@@ -13,7 +13,7 @@ public class UnAuditingOrders : IHttpHandler, IRequiresSessionState
     public void ProcessRequest(HttpContext context)
     {
 
-        if (bll.isHavePurview(context,13))
+        if (bll.isHavePurview(context, Sysanix.Model.BaseModel.Action.DeleteSalesOrder))
         {
             string userName = BaseLogin.getUserName(context);
             string orderID = context.Request["orderIds"];

@@ -6,8 +6,8 @@ public class updateArea : System.Web.IHttpHandler, System.Web.SessionState.IRequ
         string name = context.Request["area.text"];
         string id = context.Request["area.id"];
         // The record is loaded and renamed only when both fields are non-empty and
-        // isHavePurview(context, 2) passes; otherwise success is set false.
-        if (name != null && !"".Equals(name) && id != null && !"".Equals(id) && dal.isHavePurview(context, 2)) {
+        // the area-management right passes; otherwise success is set false.
+        if (name != null && !"".Equals(name) && id != null && !"".Equals(id) && dal.isHavePurview(context, (int)Sysanix.Common.CommonEnum.user_purview.行政区域管理)) {
             // int.Parse throws on a non-numeric id.
             Sysanix.Model.c_area m = dal.GetModel(int.Parse(id));
             // When no record matches the id, success stays at its default and nothing is saved.

@@ -15,7 +15,7 @@ public partial class Admin_Sales_SalesOrderManger : AdminBasePage
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
-        // 13 is the access right required for sales order management.
-        TestPurview(HttpContext.Current, 13);      
+        // The access right required for sales order management.
+        TestPurview(HttpContext.Current, Sysanix.Model.BaseModel.Action.DeleteSalesOrder);      
     }
 }

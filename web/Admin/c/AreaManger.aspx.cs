@@ -22,10 +22,10 @@ public class Admin_c_AreaManger : Sysanix.BLL.AdminBasePage, global::System.Web.
     }
 
     protected void Page_Load(object sender, EventArgs e) {
-        // Runs before any control reads data; the call is handed the current context and the level
-        // 2, and the page has no other check of its own, so moving or removing it leaves the area
+        // Runs before any control reads data; the call is handed the current context and the
+        // area-management right, and the page has no other check of its own, so moving or removing it leaves the area
         // tree page open to any session.
-        base.TestPurview(HttpContext.Current, 2);
+        base.TestPurview(HttpContext.Current, (int)Sysanix.Common.CommonEnum.user_purview.行政区域管理);
     }
 }
 
