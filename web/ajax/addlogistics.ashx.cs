@@ -15,18 +15,18 @@ namespace Sysanix.Web
         public void ProcessRequest(HttpContext context)
         {
             string name = context.Request["l.logistics_name"];
-            string intr = context.Request["l.description"];
+            string description = context.Request["l.description"];
             PageSuccess success = new PageSuccess();
             // The name check runs before the permission check, so a null or empty name fails
             // without calling isHavePurview. Either failure gives the same false reply.
             if (name != null && !"".Equals(name) && dll.isHavePurview(context, 5))
             {
-                Sysanix.Model.c_logistics log = new Model.c_logistics();
-                log.logistics_name = name;
-                log.description = intr;
+                Sysanix.Model.c_logistics model = new Model.c_logistics();
+                model.logistics_name = name;
+                model.description = description;
                 // The result of Add is not checked, so success is true once the record is handed
                 // over.
-                dll.Add(log);
+                dll.Add(model);
                 success.success = true;
             }
             else

@@ -16,18 +16,18 @@ public class AddRose : IHttpHandler, IRequiresSessionState
 
     public void ProcessRequest(HttpContext context)
     {
-        string rose = context.Request["rose.rose_name"];
-        string month = context.Request["rose.des"];
+        string rose_name = context.Request["rose.rose_name"];
+        string des = context.Request["rose.des"];
         PageSuccess result = new PageSuccess();
         // Both an empty or missing role name and a failed permission check (3) end in the same
         // failure reply, so the client cannot tell them apart. The description is not checked and
         // may be null.
-        if (rose != null && !"".Equals(rose) && dll.isHavePurview(context, 3))
+        if (rose_name != null && !"".Equals(rose_name) && dll.isHavePurview(context, 3))
         {
-            sys_rose king = new sys_rose();
-            king.rose_name = rose;
-            king.des = month;
-            dll.Add(king);
+            sys_rose model = new sys_rose();
+            model.rose_name = rose_name;
+            model.des = des;
+            dll.Add(model);
             result.success = true;
             result.msg = "添加成功！";
         }

@@ -23,14 +23,14 @@ public class DelSysUser : IHttpHandler,System.Web.SessionState.IRequiresSessionS
     public void ProcessRequest(HttpContext context)
     {
         
-        string id = context.Request["username"];
+        string username = context.Request["username"];
         Sysanix.Common.PageSuccess pageSuccess = new Sysanix.Common.PageSuccess();
 
         // A missing username and a failed permission check both fall into the else branch, so the
         // caller gets the same permission error text for either.
-        if (id != null && dll.isHavePurview(context, 1))
+        if (username != null && dll.isHavePurview(context, 1))
         {
-             dll.Delete(id);
+             dll.Delete(username);
              pageSuccess.success = true;
         }
         else

@@ -16,12 +16,12 @@ public class getAllProducts : IHttpHandler
         string brandId = context.Request["brandId"];
         string limit = context.Request["limit"];   //取出条数
         string start = context.Request["start"];   //起始索引
-        int length_leng = 20; //默认20条数据
+        int limit_len = 20; //默认20条数据
         int start_len = 0; //默认起始索引位置
         //条数都不为空 并为数字
         if (limit != null && PageValidate.IsNumber(limit))
         {
-            length_leng = int.Parse(limit);
+            limit_len = int.Parse(limit);
         }
         if (start != null && PageValidate.IsNumber(start))
         {
@@ -41,7 +41,7 @@ public class getAllProducts : IHttpHandler
         {
             where = where + " and brand_id=" + brandId;
         }
-        Page<products> data = bll.GetListByPage(start_len, length_leng, where);
+        Page<products> data = bll.GetListByPage(start_len, limit_len, where);
 
         List<products> list = data.root;
         for (int i = 0; i < list.Count; i++)
