@@ -79,7 +79,7 @@ namespace Sysanix.BLL
 		/// <summary>
 		/// 角色的权限改为 rsids 所列（逗号分隔的 rs_id）
 		/// </summary>
-		public void UpdateRoseResouce(int rid, string rsids)
+		public void UpdateRoseResource(int rid, string rsids)
 		{
 			List<int> ids = new List<int>();
 			foreach (string id in rsids.Split(','))

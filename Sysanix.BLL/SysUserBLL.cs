@@ -50,7 +50,7 @@ namespace Sysanix.BLL
 		public Page<sys_user> GetListByPage(int start, int pagesize, string strWhere)
 		{
 			Page<sys_user> r = new Page<sys_user>();
-			r.totalProperty = dal.getSqlRecodeCount(strWhere);
+			r.totalProperty = dal.getSqlRecordCount(strWhere);
 			r.root = dal.DataTableToList(dal.GetList(pagesize, start / pagesize + 1, strWhere).Tables[0]);
 			r.success = true;
 			return r;

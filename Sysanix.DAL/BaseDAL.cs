@@ -167,7 +167,7 @@ namespace Sysanix.DAL
 		/// <summary>
 		/// 符合条件的记录数
 		/// </summary>
-		public int getSqlRecodeCount(string strWhere, params MySqlParameter[] cmdParms)
+		public int getSqlRecordCount(string strWhere, params MySqlParameter[] cmdParms)
 		{
 			return Convert.ToInt32(DbHelperSQL.GetSingle("select count(1) from " + source + Where(strWhere), cmdParms));
 		}

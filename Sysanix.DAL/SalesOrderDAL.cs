@@ -44,7 +44,7 @@ namespace Sysanix.DAL
 				parms.Add(new MySqlParameter("@username", username));
 			}
 			string strWhere = string.Join(" and ", where);
-			total = getSqlRecodeCount(strWhere, parms.ToArray());
+			total = getSqlRecordCount(strWhere, parms.ToArray());
 			return GetList(PageSize, PageIndex, strWhere, parms.ToArray());
 		}
 

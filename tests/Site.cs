@@ -58,7 +58,7 @@ static class Site
         string name = NewName();
         SysRoseBLL roses = new SysRoseBLL();
         int rid = roses.Add(new Sysanix.Model.sys_rose { rose_name = name });
-        roses.UpdateRoseResouce(rid, rights);
+        roses.UpdateRoseResource(rid, rights);
         new SysUserBLL().Add(new Sysanix.Model.sys_user { rid = rid, username = name, password = name, realname = name });
         return name;
     }

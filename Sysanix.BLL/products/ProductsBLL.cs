@@ -206,7 +206,7 @@ namespace Sysanix.BLL.products
         public Page<Model.products> GetListByPage(int start, int pagesize, string strWhere)
         {
             Page<Model.products> r = new Page<Model.products>();
-            int totalCount = dal.getSqlRecodeCount(strWhere);
+            int totalCount = dal.getSqlRecordCount(strWhere);
             int dangqianyeshu = start / pagesize;
             dangqianyeshu++;
             DataSet ds = dal.GetList(pagesize, dangqianyeshu, strWhere);

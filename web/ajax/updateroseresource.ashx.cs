@@ -31,7 +31,7 @@ namespace ASP {
             {
                 
                 // A non-numeric or out-of-range rid throws here, so no JSON result is written.
-                dll.UpdateRoseResouce(int.Parse(rid), rsids);
+                dll.UpdateRoseResource(int.Parse(rid), rsids);
                 
                 page.success = true;
             }
