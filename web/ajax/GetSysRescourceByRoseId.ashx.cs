@@ -3,7 +3,7 @@ using System.Web;
 
 public class GetSysRescourceByRoseId : System.Web.IHttpHandler
 {
-    Sysanix.BLL.SysRoseBLL dll = new Sysanix.BLL.SysRoseBLL();
+    Sysanix.BLL.SysRoseBLL bll = new Sysanix.BLL.SysRoseBLL();
 
     public void ProcessRequest(System.Web.HttpContext context)
     {
@@ -14,7 +14,7 @@ public class GetSysRescourceByRoseId : System.Web.IHttpHandler
         {
             // The rid value must parse as an int; a non-numeric value throws here instead of
             // returning a failure result.
-            var all = dll.GetAllSysResourceByRoseID(int.Parse(id));
+            var all = bll.GetAllSysResourceByRoseID(int.Parse(id));
             for (int i = 0; i < all.Count; i++)
             {
                 var item = all[i];

@@ -16,15 +16,15 @@ public class UpdateBrand : global::System.Web.IHttpHandler, global::System.Web.S
         Sysanix.Common.PageSuccess success = new Sysanix.Common.PageSuccess();
         // Both the id and the name must be present and non-empty, and the user must hold
         // permission 8; failing any of these gives the same failure reply.
-        if ((brand_id != null) && (!"".Equals(brand_id)) && (brand_name != null) && (!"".Equals(brand_name)) && dll.isHavePurview(context,8)) {
-            Sysanix.Model.products_brand model = dll.GetModel(int.Parse(brand_id));
+        if ((brand_id != null) && (!"".Equals(brand_id)) && (brand_name != null) && (!"".Equals(brand_name)) && bll.isHavePurview(context,8)) {
+            Sysanix.Model.products_brand model = bll.GetModel(int.Parse(brand_id));
             if (model != null) {
                 model.brand_name = brand_name;
                 model.description = description;
                 // state must be integer text, because int.Parse throws on null or on a non-numeric
                 // value.
                 model.state = int.Parse(state);
-                dll.Update(model);
+                bll.Update(model);
                 success.success = true;
                 success.msg = "修改成功！";
             }
@@ -37,8 +37,8 @@ public class UpdateBrand : global::System.Web.IHttpHandler, global::System.Web.S
         context.Response.Write(Newtonsoft.Json.JavaScriptConvert.SerializeObject(success));	
     }
     public bool IsReusable {
-        // A new instance is made per request, so the dll field is never shared between requests.
+        // A new instance is made per request, so the bll field is never shared between requests.
         get { return false;}
     }
-    Sysanix.BLL.products.ProductsBrandBLL dll = new Sysanix.BLL.products.ProductsBrandBLL();
+    Sysanix.BLL.products.ProductsBrandBLL bll = new Sysanix.BLL.products.ProductsBrandBLL();
 }

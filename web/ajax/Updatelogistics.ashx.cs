@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 public class Updatelogistics : IHttpHandler, IRequiresSessionState
 {
-    private LogisticsBLL dll = new LogisticsBLL();
+    private LogisticsBLL bll = new LogisticsBLL();
     public void ProcessRequest(HttpContext context)
     {
         string lid = context.Request["l.id"];
@@ -18,16 +18,16 @@ public class Updatelogistics : IHttpHandler, IRequiresSessionState
         PageSuccess jsonPage = new PageSuccess();
         // The permission check runs last, so requests missing an id or name are rejected without
         // it.
-        if (lid != null && !lid.Equals("") && logistics_name != null && !logistics_name.Equals("") && dll.isHavePurview(context, 5))
+        if (lid != null && !lid.Equals("") && logistics_name != null && !logistics_name.Equals("") && bll.isHavePurview(context, 5))
         {
             // int.Parse throws on a non-numeric id; the earlier checks only reject null or empty.
-            c_logistics model = dll.GetModel(int.Parse(lid));
+            c_logistics model = bll.GetModel(int.Parse(lid));
             if (model != null)
             {
                 model.logistics_name = logistics_name;
                 // Description may be null or empty and is stored as sent.
                 model.description = description;
-                dll.Update(model);
+                bll.Update(model);
             }
             // No record with the id means nothing was changed, and the reply carries false.
             jsonPage.success = model != null;

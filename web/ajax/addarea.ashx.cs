@@ -6,7 +6,7 @@ using Sysanix.Common;
 
 public class addArea : IHttpHandler, IRequiresSessionState
 {
-    Sysanix.BLL.c.areaBLL dal = new Sysanix.BLL.c.areaBLL();
+    Sysanix.BLL.c.areaBLL bll = new Sysanix.BLL.c.areaBLL();
     /// <summary>
     /// Both inputs come from the request.
     /// </summary>
@@ -17,7 +17,7 @@ public class addArea : IHttpHandler, IRequiresSessionState
         String parent_id = context.Request["parentId"];
         // Empty name, empty parent or missing region-management permission all yield success false
         // without adding anything.
-        if (area_name != null && !"".Equals(area_name) && parent_id != null && !"".Equals(parent_id) && dal.isHavePurview(context, (int)Sysanix.Common.CommonEnum.user_purview.行政区域管理))
+        if (area_name != null && !"".Equals(area_name) && parent_id != null && !"".Equals(parent_id) && bll.isHavePurview(context, (int)Sysanix.Common.CommonEnum.user_purview.行政区域管理))
         {
             c_area model = new c_area();
             model.area_name = area_name;
@@ -29,7 +29,7 @@ public class addArea : IHttpHandler, IRequiresSessionState
             }
             // Any other parent id must be an integer; int.Parse throws on non-numeric input.
             model.parent_id = int.Parse(parent_id);
-            dal.Add(model);
+            bll.Add(model);
             ps.success = true;
         }
         else

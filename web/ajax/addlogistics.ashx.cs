@@ -10,7 +10,7 @@ namespace Sysanix.Web
     /// </summary>
     public class Addlogistics : IHttpHandler,IRequiresSessionState
     {
-        Sysanix.BLL.c.LogisticsBLL dll = new BLL.c.LogisticsBLL();
+        Sysanix.BLL.c.LogisticsBLL bll = new BLL.c.LogisticsBLL();
 
         public void ProcessRequest(HttpContext context)
         {
@@ -19,14 +19,14 @@ namespace Sysanix.Web
             PageSuccess success = new PageSuccess();
             // The name check runs before the permission check, so a null or empty name fails
             // without calling isHavePurview. Either failure gives the same false reply.
-            if (name != null && !"".Equals(name) && dll.isHavePurview(context, 5))
+            if (name != null && !"".Equals(name) && bll.isHavePurview(context, 5))
             {
                 Sysanix.Model.c_logistics model = new Model.c_logistics();
                 model.logistics_name = name;
                 model.description = description;
                 // The result of Add is not checked, so success is true once the record is handed
                 // over.
-                dll.Add(model);
+                bll.Add(model);
                 success.success = true;
             }
             else
@@ -42,7 +42,7 @@ namespace Sysanix.Web
         {
             get
             {
-                // A new handler is created per request, which keeps the dll field unshared.
+                // A new handler is created per request, which keeps the bll field unshared.
                 return false;
             }
         }

@@ -12,7 +12,7 @@ using System.Web.SessionState;
 public class AddRose : IHttpHandler, IRequiresSessionState
 {
 
-      SysRoseBLL dll = new SysRoseBLL();
+      SysRoseBLL bll = new SysRoseBLL();
 
     public void ProcessRequest(HttpContext context)
     {
@@ -22,12 +22,12 @@ public class AddRose : IHttpHandler, IRequiresSessionState
         // Both an empty or missing role name and a failed permission check (3) end in the same
         // failure reply, so the client cannot tell them apart. The description is not checked and
         // may be null.
-        if (rose_name != null && !"".Equals(rose_name) && dll.isHavePurview(context, 3))
+        if (rose_name != null && !"".Equals(rose_name) && bll.isHavePurview(context, 3))
         {
             sys_rose model = new sys_rose();
             model.rose_name = rose_name;
             model.des = des;
-            dll.Add(model);
+            bll.Add(model);
             result.success = true;
             result.msg = "添加成功！";
         }
@@ -45,7 +45,7 @@ public class AddRose : IHttpHandler, IRequiresSessionState
     {
         get
         {
-            // A new handler instance is made per request, so the shared dll field is not reused
+            // A new handler instance is made per request, so the shared bll field is not reused
             // across requests.
             return false;
         }

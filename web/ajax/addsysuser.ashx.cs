@@ -9,7 +9,7 @@ using Newtonsoft.Json.Converters;
 
 public class AddSysUser : IHttpHandler, IRequiresSessionState
 {
-    SysUserBLL dll = new SysUserBLL();
+    SysUserBLL bll = new SysUserBLL();
     public void ProcessRequest(HttpContext context)
     {
         String rid = context.Request["user.rid"];
@@ -28,9 +28,9 @@ public class AddSysUser : IHttpHandler, IRequiresSessionState
             && password != null
             && realname != null
             && state != null
-            && dll.isHavePurview(context, 1))
+            && bll.isHavePurview(context, 1))
         {
-            sys_user su = dll.GetModel(username);
+            sys_user su = bll.GetModel(username);
             if (su == null)
             {
                 su = new sys_user();
@@ -43,7 +43,7 @@ public class AddSysUser : IHttpHandler, IRequiresSessionState
                 su.state = int.Parse(state);
                 su.tel = tel;
                 su.username = username;
-                dll.Add(su);
+                bll.Add(su);
                 ps.success = true;
                 ps.msg = "添加成功！";
 

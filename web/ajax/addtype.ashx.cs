@@ -6,7 +6,7 @@ using Sysanix.Model;
 public class AddType : IHttpHandler, IRequiresSessionState 
 {
 
-    Sysanix.BLL.products.ProductsTypeBLL dll = new Sysanix.BLL.products.ProductsTypeBLL();
+    Sysanix.BLL.products.ProductsTypeBLL bll = new Sysanix.BLL.products.ProductsTypeBLL();
 
 
     public void ProcessRequest(HttpContext context)
@@ -20,7 +20,7 @@ public class AddType : IHttpHandler, IRequiresSessionState
         // nothing is saved and a failure message is returned.
         if (parent_type_id != null && !"".Equals(parent_type_id) &&
             type_name != null && !"".Equals(type_name) &&
-            dll.isHavePurview(context, 9))//当父节点项不为空
+            bll.isHavePurview(context, 9))//当父节点项不为空
         {
             // The literal "root" stands for the top of the tree and is mapped to parent ID 1
             // before parsing; any other non-numeric value makes int.Parse throw.
@@ -37,7 +37,7 @@ public class AddType : IHttpHandler, IRequiresSessionState
             // New categories are saved with state 0, taken here as active.
             typemodel.state = 0;
 
-            dll.Add(typemodel);
+            bll.Add(typemodel);
 
             m.success = true;
             m.msg = "添加成功！";

@@ -8,7 +8,7 @@ using Sysanix.BLL;
 
 public class DelType : IHttpHandler,IRequiresSessionState {
 
-    private ProductsTypeBLL dll = new ProductsTypeBLL();
+    private ProductsTypeBLL bll = new ProductsTypeBLL();
 
     public void ProcessRequest(HttpContext context) {
 
@@ -17,9 +17,9 @@ public class DelType : IHttpHandler,IRequiresSessionState {
         int typeId;
         // The permission check (9) runs before parsing, so a caller without it gets the same
         // "参数有误！" reply as a malformed id. A non-numeric id also fails here.
-        if (id != null && !"".Equals(id) && dll.isHavePurview(context, 9) && int.TryParse(id, out typeId))
+        if (id != null && !"".Equals(id) && bll.isHavePurview(context, 9) && int.TryParse(id, out typeId))
         {
-            pageSuccess.success = dll.Delete(typeId);
+            pageSuccess.success = bll.Delete(typeId);
             pageSuccess.msg = pageSuccess.success ? "删除成功！" : "删除失败！";
         }
         else

@@ -7,7 +7,7 @@ using System.Web.SessionState;
 using Newtonsoft.Json;
 public class delArea :IHttpHandler,IRequiresSessionState
 {
-    areaBLL dal = new areaBLL();
+    areaBLL bll = new areaBLL();
 
     public void ProcessRequest(HttpContext context)
     {
@@ -16,10 +16,10 @@ public class delArea :IHttpHandler,IRequiresSessionState
         string parentId = context.Request["parentId"];   
         // Both values must be present and non-empty and the caller must hold the delete
         // permission; otherwise nothing is deleted and the reply carries false.
-        if (areaId != null && !"".Equals(areaId) && parentId != null && !"".Equals(parentId) && dal.isHavePurview(context,AllEnums.PingtaiRoleDelete))
+        if (areaId != null && !"".Equals(areaId) && parentId != null && !"".Equals(parentId) && bll.isHavePurview(context,AllEnums.PingtaiRoleDelete))
         {
             // An area that still has sub-areas is not deleted and the reply carries false.
-            success.success = dal.Delete(int.Parse(areaId));
+            success.success = bll.Delete(int.Parse(areaId));
         }
         else
         {

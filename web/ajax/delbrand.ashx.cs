@@ -12,17 +12,17 @@ using Newtonsoft.Json;
 /// </summary>
 public class Delbrand : IHttpHandler, IRequiresSessionState
 {
-	ProductsBrandBLL dll = new ProductsBrandBLL();
+	ProductsBrandBLL bll = new ProductsBrandBLL();
 	public void ProcessRequest(HttpContext context)
 	{
 		string id = context.Request["id"];
 		PageSuccess success = new PageSuccess();
 		// Id must be present and non-empty and the user must hold purview 8; otherwise nothing is
 		// deleted and the generic error is returned.
-		if (id != null && !"".Equals(id) && dll.isHavePurview(context, 8))
+		if (id != null && !"".Equals(id) && bll.isHavePurview(context, 8))
 		{
 			// A non-numeric id makes int.Parse throw, so no JSON reply is written.
-			success.success = dll.Delete(int.Parse(id));
+			success.success = bll.Delete(int.Parse(id));
 			success.msg = success.success ? "删除成功！" : "删除失败！";
 		}
 		else

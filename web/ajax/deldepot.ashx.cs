@@ -6,7 +6,7 @@ using System.Web.SessionState;
 
 public class DelDepot : IHttpHandler,IRequiresSessionState
 {
-    private DepotBLL dll = new DepotBLL();
+    private DepotBLL bll = new DepotBLL();
     public void ProcessRequest(HttpContext context)
     {
         string value = context.Request["depotId"];
@@ -15,11 +15,11 @@ public class DelDepot : IHttpHandler,IRequiresSessionState
         if (value != null && !"".Equals(value))
         {
             //验证权限
-            if (dll.isHavePurview(context, 4))
+            if (bll.isHavePurview(context, 4))
             {
                 // int.Parse throws on non-numeric or out-of-range ids and nothing here catches it,
                 // so no JSON reply is written then.
-                ps.success = dll.Delete(int.Parse(value));
+                ps.success = bll.Delete(int.Parse(value));
             }
             else
             {

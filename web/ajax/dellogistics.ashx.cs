@@ -6,8 +6,8 @@ public class Dellogistics : System.Web.IHttpHandler, System.Web.SessionState.IRe
         // Short-circuit order matters: the permission check runs only after id parses, and a
         // missing, empty or non-integer id fails without touching the store; e.g. "abc" or ""
         // gives success false.
-        if (id != null && !"".Equals(id) && int.TryParse(id, out logisticsId) && dll.isHavePurview(context, 5)) {
-            result.success = dll.Delete(logisticsId);
+        if (id != null && !"".Equals(id) && int.TryParse(id, out logisticsId) && bll.isHavePurview(context, 5)) {
+            result.success = bll.Delete(logisticsId);
         } else {
             result.success = false;
         }
@@ -15,7 +15,7 @@ public class Dellogistics : System.Web.IHttpHandler, System.Web.SessionState.IRe
         context.Response.Write(Newtonsoft.Json.JavaScriptConvert.SerializeObject(result));
     }
     /// <summary>
-    /// False makes ASP.NET create a new handler per request, so the dll field is never shared
+    /// False makes ASP.NET create a new handler per request, so the bll field is never shared
     /// across requests.
     /// </summary>
     public bool IsReusable {
@@ -23,5 +23,5 @@ public class Dellogistics : System.Web.IHttpHandler, System.Web.SessionState.IRe
             return false;
         }
     }
-    private Sysanix.BLL.c.LogisticsBLL dll = new Sysanix.BLL.c.LogisticsBLL();
+    private Sysanix.BLL.c.LogisticsBLL bll = new Sysanix.BLL.c.LogisticsBLL();
 }

@@ -12,18 +12,18 @@ using Newtonsoft.Json;
 
 public class DelRose : IHttpHandler, IRequiresSessionState
 {
-    SysRoseBLL dll = new SysRoseBLL();
+    SysRoseBLL bll = new SysRoseBLL();
     public void ProcessRequest(HttpContext context)
     {
         String id = context.Request["rose_rid"];
         PageSuccess ps = new PageSuccess();
         // Missing id, a non-numeric id and lacking permission 3 all get the same invalid-parameter
         // reply, so the client cannot tell a permission failure from bad input.
-        if (id != null && PageValidate.IsNumber(id) && dll.isHavePurview(context,3))
+        if (id != null && PageValidate.IsNumber(id) && bll.isHavePurview(context,3))
         {
             // int.Parse runs only after PageValidate.IsNumber accepts the string, so it relies on
             // that check rejecting values outside the int range.
-            Boolean result = dll.Delete(int.Parse(id));
+            Boolean result = bll.Delete(int.Parse(id));
             if (result)
             {
                 ps.success = true;

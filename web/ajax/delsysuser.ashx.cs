@@ -19,7 +19,7 @@ public class DelSysUser : IHttpHandler,System.Web.SessionState.IRequiresSessionS
     /// <summary>
     /// A new instance is created per request because IsReusable is false.
     /// </summary>
-    SysUserBLL dll = new SysUserBLL();
+    SysUserBLL bll = new SysUserBLL();
     public void ProcessRequest(HttpContext context)
     {
         
@@ -28,9 +28,9 @@ public class DelSysUser : IHttpHandler,System.Web.SessionState.IRequiresSessionS
 
         // A missing username and a failed permission check both fall into the else branch, so the
         // caller gets the same permission error text for either.
-        if (username != null && dll.isHavePurview(context, 1))
+        if (username != null && bll.isHavePurview(context, 1))
         {
-             dll.Delete(username);
+             bll.Delete(username);
              pageSuccess.success = true;
         }
         else

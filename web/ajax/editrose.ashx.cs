@@ -15,7 +15,7 @@ public class EditRose : IHttpHandler, System.Web.SessionState.IRequiresSessionSt
     /// <summary>
     /// IsReusable is false, so each request gets a fresh instance.
     /// </summary>
-    private Sysanix.BLL.SysRoseBLL dll = new Sysanix.BLL.SysRoseBLL();
+    private Sysanix.BLL.SysRoseBLL bll = new Sysanix.BLL.SysRoseBLL();
     
     public void ProcessRequest(System.Web.HttpContext context) {
         string roseId = context.Request["rose.rid"]; //角色id
@@ -25,16 +25,16 @@ public class EditRose : IHttpHandler, System.Web.SessionState.IRequiresSessionSt
         // Every check must pass or the reply is "参数有误！": an id missing or failing IsNumber, a null
         // or empty name, or a failed isHavePurview check, level 3. A null description is allowed
         // and is stored as is.
-        if(roseId != null && Sysanix.Common.PageValidate.IsNumber(roseId) && rose_name != null && !"".Equals(rose_name) && dll.isHavePurview(context,3))
+        if(roseId != null && Sysanix.Common.PageValidate.IsNumber(roseId) && rose_name != null && !"".Equals(rose_name) && bll.isHavePurview(context,3))
         {
             // int.Parse can still throw if IsNumber accepts digits beyond the int range.
-            sys_rose rose = dll.GetModel(int.Parse(roseId));
+            sys_rose rose = bll.GetModel(int.Parse(roseId));
             // An unknown id gives no update and a failure reply, not an exception.
             if(rose != null)
             {
                 rose.rose_name = rose_name;
                 rose.des = des;
-                dll.Update(rose);
+                bll.Update(rose);
                 pageSuccess.success = true;    
                 pageSuccess.msg = "修改成功！";
             }

@@ -7,7 +7,7 @@ using Sysanix.Common;
 
 public class EditSysUser : IHttpHandler, IRequiresSessionState
 {
-    private SysUserBLL dll = new SysUserBLL();
+    private SysUserBLL bll = new SysUserBLL();
     public void ProcessRequest(HttpContext context)
     {
         string rid = context.Request["user.rid"];
@@ -20,10 +20,10 @@ public class EditSysUser : IHttpHandler, IRequiresSessionState
         string tel = context.Request["user.tel"];
         string state = context.Request["user.state"];
         PageSuccess page = new PageSuccess();
-        if (rid != null && username != null && password != null && realname != null && state != null && dll.isHavePurview(context, 1))
+        if (rid != null && username != null && password != null && realname != null && state != null && bll.isHavePurview(context, 1))
         {
 
-            sys_user user = dll.GetModel(username);
+            sys_user user = bll.GetModel(username);
             if (user != null)
             {
                 user.department = department;
@@ -35,7 +35,7 @@ public class EditSysUser : IHttpHandler, IRequiresSessionState
                 user.state = Int32.Parse(state);
                 user.tel = tel;
                 user.username = username;
-                dll.Update(user);
+                bll.Update(user);
                 page.success = true;
                 page.msg = "修改成功！";
             }

@@ -12,7 +12,7 @@ public class getAlllogistics : IHttpHandler
     {
       Page<c_logistics> pm = new Page<c_logistics>();
 
-            pm.root = dll.GetModelList("");
+            pm.root = bll.GetModelList("");
             // success is always true here; if GetModelList throws, nothing is written and the
             // exception escapes the handler.
             pm.success = true;
@@ -21,13 +21,13 @@ public class getAlllogistics : IHttpHandler
             context.Response.Write(JavaScriptConvert.SerializeObject(pm)); 
             
     }
-    LogisticsBLL dll = new LogisticsBLL();
+    LogisticsBLL bll = new LogisticsBLL();
    
     public bool IsReusable
     {
         get
         {
-            // Returning false gives each request its own handler, so the dll field is never shared
+            // Returning false gives each request its own handler, so the bll field is never shared
             // across requests.
             return false;
         }

@@ -7,7 +7,7 @@ using Sysanix.Model;
 using System.Web.SessionState;
 
 public class getAllAreaById : IHttpHandler, IRequiresSessionState {
-    private areaBLL dal = new areaBLL();
+    private areaBLL bll = new areaBLL();
 
     public void ProcessRequest(HttpContext context)
     {
@@ -22,7 +22,7 @@ public class getAllAreaById : IHttpHandler, IRequiresSessionState {
         {
             parentId = 1;
         }
-        List<c_area> fl = dal.GetModelList(" parent_id=" + parentId + "");
+        List<c_area> fl = bll.GetModelList(" parent_id=" + parentId + "");
         // The helper returns only comma-joined objects, so the brackets go here; no matches gives
         // "[]".
         string json = "[" + getAllAreaString(fl) + "]";

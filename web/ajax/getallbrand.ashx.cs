@@ -7,13 +7,13 @@ using Sysanix.BLL.products;
 using Newtonsoft.Json;
 
 public class GetAllBrand : IHttpHandler {
-    ProductsBrandBLL dll = new ProductsBrandBLL();
+    ProductsBrandBLL bll = new ProductsBrandBLL();
     public void ProcessRequest(HttpContext context) {
 
         Page<products_brand> page = new Page<products_brand>();
         // GetModelList is passed an empty string, so the response carries the whole brand list
         // with no filtering.
-        List<products_brand> list = dll.GetModelList("");
+        List<products_brand> list = bll.GetModelList("");
         page.root = list;
         page.success = true;
 

@@ -7,13 +7,13 @@ using Sysanix.BLL;
 using Sysanix.Common;
 public class getAllDepot : IHttpHandler 
 {
-    DepotBLL dll = new DepotBLL();
+    DepotBLL bll = new DepotBLL();
     public void ProcessRequest(HttpContext context)
     {
         Page<c_depot> page = new Page<c_depot>();
         // An empty filter string is passed, so the list holds every depot record with no paging or
         // narrowing.
-        List<c_depot> list = dll.GetModelList("");
+        List<c_depot> list = bll.GetModelList("");
         page.root = list;
         page.success = true;    
         context.Response.ContentType = "text/json";

@@ -8,11 +8,11 @@ using Newtonsoft.Json;
 
 public class GetAllRose : IHttpHandler
 {
-    SysRoseBLL dll = new SysRoseBLL();
+    SysRoseBLL bll = new SysRoseBLL();
     public void ProcessRequest(HttpContext context)
     {
         Page<sys_rose> page = new Page<sys_rose>();
-        List<sys_rose> listdata = dll.GetModelList("");
+        List<sys_rose> listdata = bll.GetModelList("");
         page.root = listdata;
         page.success = true;
         context.Response.ContentType = "text/json";

@@ -9,14 +9,14 @@ using Sysanix.Common;
 public class GetAllSysResource : IHttpHandler
 {
 
-    private SysRoseBLL dll = new SysRoseBLL();
+    private SysRoseBLL bll = new SysRoseBLL();
 
 
     public void ProcessRequest(HttpContext context)
     {
         
         Page<sys_resource> page = new Page<sys_resource>();
-        List<sys_resource> list = dll.GetAllSysResource();
+        List<sys_resource> list = bll.GetAllSysResource();
        
         page.success = true;
         page.root = list;

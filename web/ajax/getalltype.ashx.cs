@@ -10,7 +10,7 @@ using Sysanix.Model;
 public class GetAllType : IHttpHandler
 {
 
-    private ProductsTypeBLL dll = new ProductsTypeBLL();
+    private ProductsTypeBLL bll = new ProductsTypeBLL();
 
     public void ProcessRequest(HttpContext context)
     { 
@@ -30,7 +30,7 @@ public class GetAllType : IHttpHandler
         }
 
         //查询子类
-        List<products_type> list = dll.GetModelList(" parent_id=" + parentId + "");
+        List<products_type> list = bll.GetModelList(" parent_id=" + parentId + "");
 
         //把数据拼装成string结果集
         String result = "[" + getAllTypeString(list) + "]";

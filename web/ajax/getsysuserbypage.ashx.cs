@@ -11,7 +11,7 @@ using Sysanix.Common;
 /// </summary>
 public class GetSysUserByPage : IHttpHandler, IRequiresSessionState
 {
-    SysUserBLL dll = new SysUserBLL();
+    SysUserBLL bll = new SysUserBLL();
     public void ProcessRequest(HttpContext context)
     {
 
@@ -19,7 +19,7 @@ public class GetSysUserByPage : IHttpHandler, IRequiresSessionState
         string strStart = context.Request["start"];//当前行数
         string realname = context.Request["realname"];//查询语句
         //不同的用户需要不同的操作权限
-        if (dll.isHavePurview(context, 1))
+        if (bll.isHavePurview(context, 1))
         {
             int iLimit = 20;
             int iStart = 0;
@@ -37,7 +37,7 @@ public class GetSysUserByPage : IHttpHandler, IRequiresSessionState
             }
             string strWhere = " realname like '%" + realname.Replace("'", "''") + "%'";
             //选取根据查询条件对数据进行分页后的数据
-            Page<sys_user> p = dll.GetListByPage(iStart, iLimit, strWhere);
+            Page<sys_user> p = bll.GetListByPage(iStart, iLimit, strWhere);
 
             context.Response.ContentType = "application/x-json";
             context.Response.Charset = "utf-8";

@@ -1,5 +1,5 @@
 public class updateArea : System.Web.IHttpHandler, System.Web.SessionState.IRequiresSessionState {
-    private Sysanix.BLL.c.areaBLL dal = new Sysanix.BLL.c.areaBLL();
+    private Sysanix.BLL.c.areaBLL bll = new Sysanix.BLL.c.areaBLL();
 
     public void ProcessRequest(System.Web.HttpContext context) {
         Sysanix.Common.PageSuccess ps = new Sysanix.Common.PageSuccess();
@@ -7,13 +7,13 @@ public class updateArea : System.Web.IHttpHandler, System.Web.SessionState.IRequ
         string id = context.Request["area.id"];
         // The record is loaded and renamed only when both fields are non-empty and
         // the area-management right passes; otherwise success is set false.
-        if (name != null && !"".Equals(name) && id != null && !"".Equals(id) && dal.isHavePurview(context, (int)Sysanix.Common.CommonEnum.user_purview.行政区域管理)) {
+        if (name != null && !"".Equals(name) && id != null && !"".Equals(id) && bll.isHavePurview(context, (int)Sysanix.Common.CommonEnum.user_purview.行政区域管理)) {
             // int.Parse throws on a non-numeric id.
-            Sysanix.Model.c_area m = dal.GetModel(int.Parse(id));
+            Sysanix.Model.c_area m = bll.GetModel(int.Parse(id));
             // When no record matches the id, success stays at its default and nothing is saved.
             if (m != null) {
                 m.area_name = name;
-                dal.Update(m);
+                bll.Update(m);
                 ps.success = true;
             } // end if
         } else {

@@ -12,7 +12,7 @@ using Sysanix.BLL.c;
 /// </summary>
 public class UpdateDepot : IHttpHandler, System.Web.SessionState.IRequiresSessionState
 {
-    private DepotBLL dll = new DepotBLL();
+    private DepotBLL bll = new DepotBLL();
 
     public bool IsReusable
     {
@@ -32,15 +32,15 @@ public class UpdateDepot : IHttpHandler, System.Web.SessionState.IRequiresSessio
         Sysanix.Common.PageSuccess pageSuccess = new Sysanix.Common.PageSuccess();
         // Check input and authorization
         if ((depotId != null && !"".Equals(depotId)) && (depotName != null && !"".Equals(depotName)) && (state != null && !"".Equals(state))
-            && dll.isHavePurview(context, 4))
+            && bll.isHavePurview(context, 4))
         {
             // int.Parse throws on a non-numeric id, so no JSON reply is written in that case.
-            Sysanix.Model.c_depot depot = dll.GetModel(int.Parse(depotId));
+            Sysanix.Model.c_depot depot = bll.GetModel(int.Parse(depotId));
             if (depot != null)
             {
                 depot.depot_name = depotName;
                 depot.state = int.Parse(state);
-                dll.Update(depot);
+                bll.Update(depot);
             }
             // No depot with the id means nothing was updated, and the reply carries false.
             pageSuccess.success = depot != null;

@@ -15,7 +15,7 @@ namespace ASP {
     
     public class updateRoseResource : System.Web.IHttpHandler, System.Web.SessionState.IRequiresSessionState {
         
-        Sysanix.BLL.SysRoseBLL dll = new Sysanix.BLL.SysRoseBLL();
+        Sysanix.BLL.SysRoseBLL bll = new Sysanix.BLL.SysRoseBLL();
         
         public void ProcessRequest(System.Web.HttpContext context) {
             string rid = context.Request["rid"];
@@ -27,11 +27,11 @@ namespace ASP {
             // Both parameters must be present and the caller must pass the purview check with code
             // 3; otherwise nothing is saved and success is false. Order matters: the null checks
             // short-circuit before the purview check runs.
-            if (rid != null && rsids != null && dll.isHavePurview(context, 3))
+            if (rid != null && rsids != null && bll.isHavePurview(context, 3))
             {
                 
                 // A non-numeric or out-of-range rid throws here, so no JSON result is written.
-                dll.UpdateRoseResource(int.Parse(rid), rsids);
+                bll.UpdateRoseResource(int.Parse(rid), rsids);
                 
                 page.success = true;
             }

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 /// </summary>
 public class UpdateType : IHttpHandler, System.Web.SessionState.IRequiresSessionState
 {
-    ProductsTypeBLL dll = new ProductsTypeBLL();
+    ProductsTypeBLL bll = new ProductsTypeBLL();
 
     /// <summary>
     /// 修改类型
@@ -28,17 +28,17 @@ public class UpdateType : IHttpHandler, System.Web.SessionState.IRequiresSession
 
         // Edits only when type id, parent id and name are all non-empty and the caller passes the
         // purview check with code 9; the description may be empty or missing.
-        if (tid != null && !tid.Equals("") && pid != null && !pid.Equals("") && tname != null && !tname.Equals("") && dll.isHavePurview(context,9))
+        if (tid != null && !tid.Equals("") && pid != null && !pid.Equals("") && tname != null && !tname.Equals("") && bll.isHavePurview(context,9))
         {
             // int.Parse throws on non-numeric ids, so bad input ends in an exception rather than
             // the error message.
-            products_type ty = dll.GetModel(int.Parse(tid));
+            products_type ty = bll.GetModel(int.Parse(tid));
             ty.description = desc;
             ty.type_name = tname;
             ty.parent_id = int.Parse(pid);
             // Every edit sets state to 0, whatever it was before.
             ty.state = 0;
-            dll.Update(ty);
+            bll.Update(ty);
             result.success = true;
         }
         else
