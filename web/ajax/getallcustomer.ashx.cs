@@ -16,9 +16,7 @@ public class getAllCustomer : IHttpHandler
 
     public void ProcessRequest(HttpContext context)
     {
-        /// <summary>
-        /// 封装集合部件
-        /// </summary>
+        // 封装集合部件
         Page<c_customer> page = new Page<c_customer>();
         String state = context.Request["state"];
         String name = context.Request["coutomer_name"];

@@ -15,17 +15,17 @@ public class updateArea : System.Web.IHttpHandler, System.Web.SessionState.IRequ
                 m.area_name = name;
                 bll.Update(m);
                 ps.success = true;
-            } // end if
+            }
         } else {
             ps.success = false;
-        } // end if
+        }
         context.Response.ContentType = "text/json";
         context.Response.Write(Newtonsoft.Json.JavaScriptConvert.SerializeObject(ps));
-    } // end method ProcessRequest
+    }
 
     public bool IsReusable {
         get {
             return false;
-        } // end method get
-    } // end method IsReusable
-} // end class updateArea
+        }
+    }
+}
